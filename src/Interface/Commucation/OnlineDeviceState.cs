@@ -1,0 +1,44 @@
+using CALVILOR.Device.Core.Interface.CIPDef;
+
+namespace CALVILOR.Device.Core.Interface.Commucation
+{
+    public class OnlineDeviceState
+    {
+        public SystemStatusValueConsts.DeviceModes CurrentMode
+        {
+            get{ return curMode_; }
+        }
+
+        public SystemStatusValueConsts.ErrorTypes CurrentErrorType
+        {
+            get{ return curErrorType_; }
+        }
+
+        /// <summary>
+        /// The constructor leaves the mode and error type at their default enum values whatever
+        /// systemStatus holds.
+        /// </summary>
+        public OnlineDeviceState(IConfigObject systemStatus)
+        {
+            
+        }
+
+        /// <summary>
+        /// Two states are equal when both mode and error type match. A null argument throws.
+        /// </summary>
+        public bool Compare(OnlineDeviceState stateToCompare)
+        {
+            return stateToCompare.CurrentMode == CurrentMode
+                   && stateToCompare.CurrentErrorType == CurrentErrorType;
+        }
+
+        public override string ToString()
+        {
+            return string.Format("{0}-{1}", CurrentMode, CurrentErrorType);
+        }
+
+        private SystemStatusValueConsts.DeviceModes curMode_;
+        private SystemStatusValueConsts.ErrorTypes curErrorType_;
+
+    }
+}
