@@ -49,5 +49,13 @@ namespace CALVILOR.Device.Core.Tests
             Assert.Equal(DeviceType.DiagnosticTapOSSD_5pin, relay.GuardLinks[(int)slot.GuardLinkIndex][(int)slot.DeviceNode].DeviceId);
             Assert.Equal(4, new TreeItemSelectedEventArgs(slot).Slot.DeviceNode);
         }
+
+        [Fact]
+        public void CommonStringsComeFromTheEmbeddedResources()
+        {
+            Assert.Equal("0xE message not sent success: Unknown error.", CommRes.IDS_COMM_UPLOADERROR_UNKNOWN);
+            Assert.Equal("No Device", CommRes.NoDevice);
+            Assert.Equal("Unknown", CommRes.UnknownDeviceName);
+        }
     }
 }
