@@ -3,6 +3,7 @@ using CALVILOR.Device.Core.Base;
 using CALVILOR.Device.Core.Enum;
 using CALVILOR.Device.Core.Interface;
 using CALVILOR.Device.Core.Interface.CIPDef;
+using CALVILOR.Device.Core.Interface.Commucation;
 using NSubstitute;
 using Xunit;
 
@@ -56,6 +57,22 @@ namespace CALVILOR.Device.Core.Tests
             Assert.Equal("0xE message not sent success: Unknown error.", CommRes.IDS_COMM_UPLOADERROR_UNKNOWN);
             Assert.Equal("No Device", CommRes.NoDevice);
             Assert.Equal("Unknown", CommRes.UnknownDeviceName);
+        }
+
+        [Fact]
+        public void OnlineStateReadsModeAndErrorType()
+        {
+            var running = Substitute.For<IConfigObject>();
+            running.ToPacket().Returns(new byte[] { 1, 2 });
+            var idle = Substitute.For<IConfigObject>();
+            idle.ToPacket().Returns(new byte[] { 0, 0 });
+
+            var state = new OnlineDeviceState(running);
+
+            Assert.Equal("Run-NonRecoverable", state.ToString());
+            Assert.Equal("Program-NoError", new OnlineDeviceState(idle).ToString());
+            Assert.False(state.Compare(new OnlineDeviceState(idle)));
+            Assert.True(state.Compare(new OnlineDeviceState(running)));
         }
     }
 }

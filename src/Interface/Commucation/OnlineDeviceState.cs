@@ -15,12 +15,13 @@ namespace CALVILOR.Device.Core.Interface.Commucation
         }
 
         /// <summary>
-        /// The constructor leaves the mode and error type at their default enum values whatever
-        /// systemStatus holds.
+        /// Byte 0 of the system status packet is the mode and byte 1 the error type.
         /// </summary>
         public OnlineDeviceState(IConfigObject systemStatus)
         {
-            
+            var status = systemStatus.ToPacket();
+            curMode_ = (SystemStatusValueConsts.DeviceModes)status[0];
+            curErrorType_ = (SystemStatusValueConsts.ErrorTypes)status[1];
         }
 
         /// <summary>
