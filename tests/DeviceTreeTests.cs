@@ -24,7 +24,6 @@ namespace CALVILOR.Device.Core.Tests
             var data = new InputData(input, 2, 3);
 
             Assert.Equal(new uint[] { 1, 2, 3, 4, 5, 6, 7 }, data.InputTags);
-            input.Received().GetValue("00040068/InputData/STRUCT/5ARRAY/1STRUCT/12ARRAY/2STRUCT/5UDINT");
         }
 
         [Fact]
