@@ -19,13 +19,11 @@ namespace CALVILOR.Device.Core.Tests
 
         private static string[] Logged(System.Action log)
         {
-            lock (Appender)
-            {
-                Appender.Clear();
-                log();
-                Assert.All(Appender.GetEvents(), e => Assert.Equal("__AOPLogger__", e.LoggerName));
-                return Appender.GetEvents().Select(e => e.Level.Name + " " + e.RenderedMessage).ToArray();
-            }
+            Appender.Clear();
+            log();
+            var events = Appender.GetEvents();
+            Assert.All(events, e => Assert.Equal("__AOPLogger__", e.LoggerName));
+            return events.Select(e => e.Level.Name + " " + e.RenderedMessage).ToArray();
         }
 
         [Fact]
