@@ -110,6 +110,8 @@ namespace CALVILOR.Device.Core.Tests
             Assert.Equal("0-10", ConvertUtil.GetValueRemark(remark, "Range"));
             Assert.Equal(string.Empty, ConvertUtil.GetValueRemark(remark, "Limit"));
             Assert.Equal(string.Empty, ConvertUtil.GetValueRemark(" ", "Range"));
+            Assert.Equal("5", ConvertUtil.GetValueRemark("Ranges: 1-2\nRange: 5", "Range"));
+            Assert.Equal("5", ConvertUtil.GetValueRemark("Time(ms): 5", "Time(ms)"));
         }
     }
 }

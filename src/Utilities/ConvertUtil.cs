@@ -362,18 +362,19 @@ namespace CALVILOR.Device.Core.Utilities
                 using (var sr = new StreamReader(ms))
                 {
                     string line;
-                    // The keyword is placed in the regex unescaped, so regex characters in it
-                    // change the pattern.
-                    var pattern = string.Format(@"{0}\s*:\s*", keyword);
+                    // The keyword is escaped, so regex characters in it are matched as text.
+                    var pattern = string.Format(@"{0}\s*:\s*", Regex.Escape(keyword));
                     while ((line = sr.ReadLine()) != null)
                     {
                         // The match is a case-sensitive prefix test, so "Ranges:" also matches
-                        // "Range". In that case the regex split may find no separator and return
-                        // empty.
+                        // "Range"; such a line has no "Range:" separator, and the search goes on.
                         if (string.CompareOrdinal(line, 0, keyword, 0, keyword.Length) == 0)
                         {
                             strlist = Regex.Split(line, pattern);
-                            break;
+                            if (strlist.Length > 1)
+                            {
+                                break;
+                            }
                         }
                     }                   
                 }
