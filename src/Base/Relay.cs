@@ -21,7 +21,7 @@ namespace CALVILOR.Device.Core.Base
             // stays empty.
             if (canAddGuardLinks)
             {
-                for (int index = 0; index < 2; ++index)
+                for (int index = 0; index < CommonConst.MaxGuardLinks; ++index)
                 {
                     GuardLinks.Add(index, new Dictionary<int, DeviceInfo>());
                 }
@@ -30,7 +30,7 @@ namespace CALVILOR.Device.Core.Base
 
             // Input values are always created for guard links 0 and 1, even when GuardLinks is
             // empty.
-            for (int index = 0; index < 2; ++index)
+            for (int index = 0; index < CommonConst.MaxGuardLinks; ++index)
             {
                 GlInputvalues.Add(index, new InputData());
             }
