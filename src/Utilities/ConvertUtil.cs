@@ -106,7 +106,7 @@ namespace CALVILOR.Device.Core.Utilities
             {
                 // Only the two-character prefix is removed; "0x" on its own leaves an empty
                 // string, which then fails to parse.
-                s = s.Substring(2);
+                s = s.Substring(HexPrefix.Length);
                 style = NumberStyles.HexNumber;
             }
 
